@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+
+namespace PackRatFinder
+{
+    /// <summary>
+    /// Wraps a copy of an array so it can be enumerated. It offers nothing beyond enumeration.
+    /// </summary>
+    public class EmumerableList<PackRats> : IEnumerable<PackRats>
+
+      where PackRats : IComparable<PackRats> //  If this isn't here, then arithemetic comparison
+                                           // doesn't work.
+    {
+        private List<PackRats> _elements;
+
+        public EmumerableList(PackRats[] array)
+        {
+            // List copies the array, so later changes to the array do not show here. A null array
+            // throws.
+            this._elements = new List<PackRats>(array);
+        }
+
+        IEnumerator<PackRats> IEnumerable<PackRats>.GetEnumerator()
+        {
+            return this._elements.GetEnumerator();
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+        {
+            return this._elements.GetEnumerator();
+
+        }
+    }
+}
