@@ -552,6 +552,23 @@ namespace PackRatFinder
             callBox.Clear();
         }
 
+        private void SetupBut_Click(object sender, EventArgs e)
+        {
+            // SetupForm_FormClosing rebuilds the grid from the new settings when it closes.
+            Setup = new SetupForm(this);
+            Setup.ShowDialog(this);
+        }
+
+        private void N1MMBut_Click(object sender, EventArgs e)
+        {
+            ReadN1MMSQLite();
+        }
+
+        private void UseModBut_Click(object sender, EventArgs e)
+        {
+            ReadPackRatsFromDisk();
+        }
+
 
 
 

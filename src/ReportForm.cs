@@ -25,8 +25,9 @@ namespace PackRatFinder
 			frm.CreateReport_Clicked(null, null);
 			ReportTextBox.Clear();
 			// This relative path resolves against the current working directory. A missing file
-			// throws FileNotFoundException out of the constructor.
-			TextReader tr = File.OpenText("PackRatsWorked.log");
+			// throws FileNotFoundException out of the constructor. A rover's log carries its grid
+			// in front of the name, as CreateReport_Clicked writes it.
+			TextReader tr = File.OpenText((Properties.Settings.Default.mycall.Contains("/R") ? Properties.Settings.Default.mygrid : "") + "PackRatsWorked.log");
 			ReportTextBox.Text = tr.ReadToEnd();
 			Console.WriteLine("ReportForm Changed Report");
 			tr.Close();

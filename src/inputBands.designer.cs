@@ -456,9 +456,11 @@ namespace PackRatFinder
             this.Controls.Add(this.label6);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.SO2RBox);
+            this.KeyPreview = true;
             this.Name = "inputBands";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "PackRatFinder  Input Bands";
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyDownHandler);
             this.ResumeLayout(false);
             this.PerformLayout();
 
