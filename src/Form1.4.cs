@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -168,6 +169,160 @@ namespace PackRatFinder
             return "1";   // if the frequency from the UDP data cannot be parsed then report this to N1MM on radio1 (not really, but we need a dummy return value)
             
         }       //  end radio
+
+        /*
+         * rotorAz(rotor, azimuth)
+         * turns the N1MM+ rotor named rotor to azimuth (degrees, as text with one decimal)
+         */
+        public void rotorAz(string rotor, string azimuth)
+        {
+            sendRotor(writer =>
+            {
+                writer.WriteElementString("rotor", rotor);
+                writer.WriteElementString("goazi", azimuth);
+                writer.WriteElementString("offset", "0");
+                writer.WriteElementString("bidirectional", "0");
+            });
+        }       //  end rotorAz
+
+        /*
+         * rotorStop()
+         * stops each rotor that has a name in the settings
+         */
+        public void rotorStop()
+        {
+            foreach (string rotor in new[] { Properties.Settings.Default.rotorName, Properties.Settings.Default.cntlrotorName })
+            {
+                if (rotor != string.Empty)
+                {
+                    sendRotor(writer =>
+                    {
+                        writer.WriteStartElement("stop");
+                        writer.WriteElementString("rotor", rotor);
+                        writer.WriteEndElement();
+                    });
+                }
+            }
+        }       //  end rotorStop
+
+        // sends an N1MMRotor packet to the N1MM+ rotor program, in the same way as sendFreq2N1MM
+        private void sendRotor(Action<XmlWriter> body)
+        {
+            try
+            {
+                XmlWriterSettings settings = new XmlWriterSettings();
+                settings.Indent = true;
+                StringBuilder temp = new StringBuilder();
+                using (XmlWriter writer = XmlWriter.Create(temp, settings))
+                {
+                    writer.WriteStartDocument();
+                    writer.WriteStartElement("N1MMRotor");
+                    body(writer);
+                    writer.WriteEndElement();
+                    writer.WriteEndDocument();
+                }
+                Console.WriteLine("The Rotor XML String is " + temp);
+                byte[] sendbuf = StrToByteArray(temp.ToString());
+                using (UdpClient SenderClient = new UdpClient())
+                {
+                    SenderClient.Send(sendbuf, sendbuf.Length, "127.0.0.1", 12040);     // port for the N1MM+ rotor program
+                }
+            }
+            catch (SocketException e)
+            {
+                Console.WriteLine("SocketException: {0}", e);
+            }
+        }       //  end sendRotor
+
+        // a click on a station's Azimuth cell turns the rotor to it; with Ctrl held, the control rotor
+        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex == 2)
+            {
+                string rotor = (Control.ModifierKeys & Keys.Control) == Keys.Control ? Properties.Settings.Default.cntlrotorName : Properties.Settings.Default.rotorName;
+                rotorAz(rotor, ((double)dataGridView1.Rows[e.RowIndex].Cells[2].Value).ToString("F1"));
+            }
+        }
+
+        // a double click on a station's Freq 1 or Freq 2 cell sends that frequency to N1MM+
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && (e.ColumnIndex == 4 || e.ColumnIndex == 5))
+            {
+                sendFreq2N1MM(dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
+            }
+        }
+
+        // at start, the N1MM+ log named in the settings is read into the grid when it exists
+        private void GetN1MMInput()
+        {
+            if (File.Exists(Properties.Settings.Default.N1MMFileLocation + "\\" + Properties.Settings.Default.N1MMFileName))
+            {
+                ReadN1MMSQLite();
+            }
+        }
+
+        /*
+         * GetN1MMRadio()
+         * listens in the background for the RadioInfo packets N1MM+ broadcasts on UDP 12060 and shows
+         * each radio's frequency (sent in tens of Hz, shown in kHz) and the UTC time it last changed
+         */
+        private void GetN1MMRadio()
+        {
+            Thread listener = new Thread(() =>
+            {
+                try
+                {
+                    using (UdpClient client = new UdpClient())
+                    {
+                        // N1MM+ advises sharing the port, so that other programs can listen too.
+                        client.ExclusiveAddressUse = false;
+                        client.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                        client.Client.Bind(new IPEndPoint(IPAddress.Any, 12060));
+                        IPEndPoint from = null;
+                        while (true)
+                        {
+                            string packet = Encoding.UTF8.GetString(client.Receive(ref from));
+                            try
+                            {
+                                XmlDocument doc = new XmlDocument();
+                                doc.LoadXml(packet);
+                                XmlElement info = doc.DocumentElement;
+                                if (info.Name != "RadioInfo")
+                                {
+                                    continue;       // N1MM+ sends other packets on this port too
+                                }
+                                string radioNr = info["RadioNr"].InnerText;
+                                string kHz = (long.Parse(info["Freq"].InnerText) / 100.0).ToString();
+                                string focus = info["FocusRadioNr"].InnerText;
+                                BeginInvoke((MethodInvoker)delegate
+                                {
+                                    isN1MMradio = true;
+                                    FocusRadioNr1 = focus;
+                                    TextBox freqBox = radioNr == "2" ? myFreq2Box : myFreq1Box;
+                                    TextBox timeBox = radioNr == "2" ? timeFreq2Box : timeFreq1Box;
+                                    if (freqBox.Text != kHz)
+                                    {
+                                        freqBox.Text = kHz;
+                                        timeBox.Text = DateTime.UtcNow.ToString("HH:mm:ss");
+                                    }
+                                });
+                            }
+                            catch (Exception e)
+                            {
+                                Console.WriteLine("Unreadable N1MM+ packet: {0}", e.Message);
+                            }
+                        }
+                    }
+                }
+                catch (SocketException e)
+                {
+                    Console.WriteLine("SocketException: {0}", e);
+                }
+            });
+            listener.IsBackground = true;
+            listener.Start();
+        }       //  end GetN1MMRadio
 
         /// <summary>
         /// Produces UTF-8 without a byte-order mark, since GetBytes never adds a preamble.

@@ -7,11 +7,5 @@ namespace PackRatFinder
     {
         private void getNetData() { }
         private void SendManSpots() { }
-        private void GetN1MMInput() { }
-        private void GetN1MMRadio() { }
-        private void rotorAz(string rotor, string azimuth) { }
-        private void rotorStop() { }
-        private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e) { }
-        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e) { }
     }
 }

@@ -47,6 +47,29 @@ namespace PackRatFinder.Tests
             Assert.Equal(-75.0416666, Settings.Default.mylon, 4);
         }
 
+        [Fact]
+        public void ABadCallOrGridIsRefusedWithAMessageAndTheDialogStaysOpen()
+        {
+            bool open = false;
+            var messages = app.Answering(DialogResult.OK, () =>
+            {
+                var call = new inputCall(app.Form);
+                call.Show();
+                Set(call, "callBox", "w1abc/p");
+                Press(call, "CallBox_KeyDown", Keys.Enter);
+                open = call.Visible;
+                call.Close();
+            });
+            Assert.True(open);
+            Assert.Contains("Invalid Callsign", messages);
+            Assert.Equal(MainWindowFixture.MyCall, Settings.Default.mycall);
+
+            messages = app.Answering(DialogResult.OK, () => app.Form.GridChecker("FN3Z"));
+            Assert.Contains("Invalid fourth character of Grid string", messages);
+            messages = app.Answering(DialogResult.OK, () => app.Form.GridChecker("FN31P"));
+            Assert.Contains("Incorrect length of Grid string FN31P", messages);
+        }
+
         [Theory]
         [InlineData("W1ABC", true)]
         [InlineData("W1ABC/R", true)]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -88,6 +89,40 @@ namespace PackRatFinder.Tests
         public System.Windows.Forms.DataGridViewRow Row(string call)
         {
             return Ui(() => Form.dataGridView1.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(r => (string)r.Cells[0].Value == call));
+        }
+
+        /// <summary>
+        /// Runs code on the UI thread and answers each message box it shows, the way a user would;
+        /// returns the texts of the boxes.
+        /// </summary>
+        public List<string> Answering(DialogResult answer, Action action)
+        {
+            var texts = new List<string>();
+            bool done = false;
+            var answerer = new Thread(() =>
+            {
+                while (!done)
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        texts.AddRange(box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => t != null));
+                        box.Invoke((Action)(() => box.DialogResult = answer));
+                    }
+                    Thread.Sleep(50);
+                }
+            });
+            answerer.Start();
+            try
+            {
+                Ui(action);
+            }
+            finally
+            {
+                done = true;
+                answerer.Join();
+            }
+            return texts;
         }
 
         /// <summary>
