@@ -40,7 +40,7 @@ namespace PackRatFinder
         private string requestmethod1 = "POST";
         private string postData1;
         private byte[] byteArray1;
-        private string URL2 = "https://stationlive.example/StationLive.php";
+        private string URL2 = Properties.Settings.Default.webServer + "/StationLive.php";
         private string URL1 = "https://localhost/StationLive.php";
         private string contenttype1 = "application/x-www-form-urlencoded";
         private long lastsent1 = 0;
@@ -446,7 +446,7 @@ namespace PackRatFinder
             try
             {
                 string myPackRatFileText1 = string.Empty;
-                var request = (HttpWebRequest)WebRequest.Create("https://stationlive.example/lists/DataGridTablesReportPackRatFinderTextFile.php");
+                var request = (HttpWebRequest)WebRequest.Create(Properties.Settings.Default.webServer + "/lists/DataGridTablesReportPackRatFinderTextFile.php");
                 request.Timeout = 15000;
                 using (var response = (HttpWebResponse)request.GetResponse())
                 {

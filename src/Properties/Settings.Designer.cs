@@ -477,5 +477,17 @@ namespace PackRatFinder.Properties {
                 this["usingSO2R"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://stationlive.example")]
+        public string webServer {
+            get {
+                return ((string)(this["webServer"]));
+            }
+            set {
+                this["webServer"] = value;
+            }
+        }
     }
 }

@@ -21,6 +21,8 @@ namespace PackRatFinder.Tests
         public readonly string Folder = Path.Combine(Path.GetTempPath(), "PackRatFinderTests" + Guid.NewGuid().ToString("N"));
         public readonly string TargetFile;
         public Form1 Form;
+        public StationLive.Server WebServer;
+        public string WebList;
 
         public MainWindowFixture()
         {
@@ -32,6 +34,14 @@ namespace PackRatFinder.Tests
             TargetFile = Path.Combine(Folder, "targets.txt");
             File.WriteAllText(TargetFile, Resources.PackRatsToLookForFromWebDatabase);
             ResetSettings();
+            WebList = Path.Combine(Folder, "weblist.txt");
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            int webPort = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            WebServer = new StationLive.Server(webPort, WebList);
+            WebServer.Start();
+            Settings.Default.webServer = "http://127.0.0.1:" + webPort;
 
             var shown = new ManualResetEventSlim();
             var ui = new Thread(() =>
@@ -103,7 +113,16 @@ namespace PackRatFinder.Tests
             {
                 while (!done)
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    List<Form> boxes;
+                    try
+                    {
+                        boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList();
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        continue;   // the UI thread opened or closed a form meanwhile
+                    }
+                    foreach (Form box in boxes)
                     {
                         texts.AddRange(box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
                             .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(box)).Where(t => t != null));
@@ -159,6 +178,7 @@ namespace PackRatFinder.Tests
         public void Dispose()
         {
             Ui(() => Form.Close());
+            WebServer.Dispose();
         }
     }
 
