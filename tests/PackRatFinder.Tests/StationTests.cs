@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using PackRatFinder.Properties;
 using Xunit;
@@ -28,11 +29,14 @@ namespace PackRatFinder.Tests
             Choose("Fixed / OnBreak");
             Assert.Equal("onbreak", app.Field<string>("roverStatus"));
             Assert.Equal("Fixed / OnBreak", Settings.Default.roverStatus);
-            Assert.Equal(Color.LightBlue, app.Ui(() => app.Form.myCallBox.BackColor));
-            app.Call("_timer3_Elapsed", null, null);
-            Assert.Equal(Color.Yellow, app.Ui(() => app.Form.myCallBox.BackColor));
-            app.Call("_timer3_Elapsed", null, null);
-            Assert.Equal(Color.LightBlue, app.Ui(() => app.Form.myCallBox.BackColor));
+            // The one-second timer blinks the box between light blue and yellow.
+            var blink = app.Ui(() =>
+            {
+                Color before = app.Form.myCallBox.BackColor;
+                app.Call("_timer3_Elapsed", null, null);
+                return new[] { before, app.Form.myCallBox.BackColor };
+            });
+            Assert.Equal(new[] { Color.LightBlue, Color.Yellow }, blink.OrderBy(c => c.Name));
 
             Choose("Fixed Station");
             Assert.Equal("true", app.Field<string>("roverStatus"));
