@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Windows.Forms;
 using PackRatFinder.Properties;
 using Xunit;
@@ -72,11 +73,13 @@ namespace PackRatFinder.Tests
                 app.Form.myFreq2Box.Text = "432100";
             });
             typeof(Form1).GetField("isN1MMradio").SetValue(app.Form, false);
+            typeof(Form1).GetField("lastsent1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app.Form, 0L);
+            Settings.Default.mycall = "W9RIG";
             app.Call("getNetData");
-            Assert.Null(app.WebServer.Record(MainWindowFixture.MyCall));
+            Assert.Null(app.WebServer.Record("W9RIG"));
             typeof(Form1).GetField("isN1MMradio").SetValue(app.Form, true);
             app.Call("getNetData");
-            var mine = app.WebServer.Record(MainWindowFixture.MyCall);
+            var mine = app.WebServer.Record("W9RIG");
             Assert.Equal(new object[] { "FN31PR", "144205.5", "432100", "True" }, new[] { mine["GRID"], mine["FREQ1"], mine["FREQ2"], mine["ONSITE"] });
         }
 
@@ -84,6 +87,7 @@ namespace PackRatFinder.Tests
         public void AManualSpotIsSentOnTheChosenRadioOnlyWhileTheBoxIsChecked()
         {
             typeof(Form1).GetField("isN1MMradio").SetValue(app.Form, false);
+            typeof(Form1).GetField("lastsent1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app.Form, 0L);
             app.Ui(() =>
             {
                 app.Field<TextBox>("freq1Box").Text = "1296100.4";
