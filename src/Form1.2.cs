@@ -49,6 +49,7 @@ namespace PackRatFinder
                         wip = wip.TrimStart('-', '*', '#', '&').Replace('-', ' ');//Removes Interest Character Marker from Start of Input Line
                         wip = wip.Replace('\\', ' ');
                         wip = System.Text.RegularExpressions.Regex.Replace(wip, @"\p{C}+", string.Empty); //Removes Control Characters
+                        if (wip.Trim().Length == 0) { continue; } //A Line of Only Marker Characters, Such as a Separator, Holds No Call
                         char[] roestiebiebie = { '(' };
                         string[] splitpackrat = wip.Split(roestiebiebie, 2, StringSplitOptions.RemoveEmptyEntries); //Splits Comments from Call and Grid
                         for (int i = 0; i < splitpackrat.Length; i++)
@@ -346,7 +347,7 @@ namespace PackRatFinder
                                             foreach (DataGridViewCell cell in row.Cells)
                                             {
                                                 DataGridViewCell thiscell = cell;
-                                                if ((Call == SplitCall) && (Grid.Substring(0, 4) == row.Cells[1].Value.ToString().Trim().Substring(0, 4)))
+                                                if ((Call == SplitCall) && Grid.Length >= 4 && (Grid.Substring(0, 4) == row.Cells[1].Value.ToString().Trim().Substring(0, 4)))
                                                 {
                                                     switch (Band)
                                                     {

@@ -457,10 +457,11 @@ namespace PackRatFinder
          */
         private void startTimer()
         {
-            // System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread, and
-            // the timer is only held by its event subscription here; each call to this method
-            // starts another independent timer.
+            // SynchronizingObject makes System.Timers.Timer raise Elapsed on the UI thread, which
+            // owns the grid that the handler reads and changes. The timer is only held by its
+            // event subscription here; each call to this method starts another independent timer.
             var packratCheckTimer = new Timer(1500);        // works in milliseconds.
+            packratCheckTimer.SynchronizingObject = this;
             packratCheckTimer.Elapsed += _timer_Elapsed;
             packratCheckTimer.Enabled = true;
 
@@ -512,11 +513,10 @@ namespace PackRatFinder
 
                         // Only an increase in the row count triggers a rescan; if rows are
                         // deleted, oldCount stays at the higher value and nothing is rescanned
-                        // until the count passes it again.
+                        // until the count passes it again. oldCount moves on only once the scan
+                        // has finished, so a pass that fails is tried again on the next tick.
                         if (counter > oldCount)    // if we have a new entry in the database
                         {
-                            oldCount = counter;      // new old count is the new count :-)
-                            counterflag = true;
                             using (SQLiteCommand mycommand = new SQLiteCommand( "SELECT TS, Call, Band, GridSquare FROM DXLOG where ContestNR = -1" , packratconnectionn1mm ))
                             {
                                 using (SQLiteDataReader DataBase = mycommand.ExecuteReader())
@@ -552,11 +552,9 @@ namespace PackRatFinder
                                             {
                                                 // Only the first four characters of the grid are
                                                 // compared on both sides, so a six-character locator
-                                                // still matches its four-character square; a grid
-                                                // shorter than four characters makes Substring
-                                                // throw, and the outer catch then abandons the rest
-                                                // of this pass.
-                                                if (theCall == SplitCall && theGrid.Substring( 0 , 4 ) == x.Cells[1].Value.ToString().Trim().Substring( 0 , 4 ))
+                                                // still matches its four-character square; a logged
+                                                // grid shorter than four characters matches no row.
+                                                if (theCall == SplitCall && theGrid.Length >= 4 && theGrid.Substring( 0 , 4 ) == x.Cells[1].Value.ToString().Trim().Substring( 0 , 4 ))
                                                 {
                                                     // in a dgv row we need to read the date
                                                     switch (theBand)
@@ -658,6 +656,8 @@ namespace PackRatFinder
                                     }
                                 }
                             }
+                            oldCount = counter;      // new old count is the new count :-)
+                            counterflag = true;
                         }
                     }                   // end the connection to the database
                 }
@@ -692,6 +692,9 @@ namespace PackRatFinder
             // On break, the colour toggles between LightBlue and Yellow each second; it only
             // toggles if the box already holds one of those two colours, which is why the
             // setup-close path sets LightBlue to start the blink.
+            // The box belongs to the UI thread, so its colour is changed there.
+            BeginInvoke((MethodInvoker)delegate
+            {
             if (roverStatus == "roveronbreak" || roverStatus == "onbreak")
             {
                 if (myCallBox.BackColor == Color.LightBlue)
@@ -712,6 +715,7 @@ namespace PackRatFinder
             {
                 myCallBox.BackColor = SystemColors.Control;
             }
+            });
             // Manual spots are sent on every tick whatever the rover state is.
             SendManSpots();
         }       // end blink rover button

@@ -341,8 +341,8 @@ namespace PackRatFinder
             bool result2 = int.TryParse(messages[0], out msgCode);
             // The Length check keeps a message with no '#' from indexing past the array. TryParse
             // writes into the mapAzi field even when it fails, but result3 is then false and the
-            // value is never used.
-            bool result3 = messages.Length > 1 && double.TryParse(messages[1], out mapAzi);
+            // value is never used. The map page writes a decimal point whatever the culture here.
+            bool result3 = messages.Length > 1 && double.TryParse(messages[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out mapAzi);
 
             // Code 9 is checked before the azimuth, so a message of just "9" with no azimuth part
             // still stops the rotor.

@@ -48,12 +48,15 @@ namespace PackRatFinder.Tests
         public void TheLogReadAtStartMarksWorkedBandsForThisContestAndGrid()
         {
             Log(3, "2026-06-13 15:30:00 W1XPR 144 FN31",
+                "2026-06-13 15:35:00 K2XPR 144 ",
                 "2026-06-13 15:40:00 K2XPR 420 FN20",
                 "2026-06-13 15:45:00 K2XPR 1240 FN20 - 2",
                 "2026-06-13 15:50:00 N3XPR 50 FM29 FN20",
                 "2026-06-13 15:40:00 N3XPR 144 FM29 FN31PR");
-            app.Call("GetN1MMInput");
+            // A QSO logged without a grid matches no station and stops nothing.
+            Assert.Empty(app.Answering(DialogResult.OK, () => app.Call("GetN1MMInput")));
             Assert.Equal(T1, Station("W1XPR").B144);
+            Assert.Equal(Globals.NeedDate, Station("K2XPR").B144);
             Assert.Equal(15, app.Ui(() => app.Row("W1XPR").Cells[3].Value));
             Assert.Equal(T2, Station("K2XPR").B432);
             Assert.Equal(Globals.NeedDate, Station("K2XPR").B1296);
@@ -74,7 +77,7 @@ namespace PackRatFinder.Tests
             Log(3, "2026-06-13 15:30:00 W1XPR 144 FN31");
             app.Call("N1MMBut_Click", null, EventArgs.Empty);
             Assert.Equal(T1, Station("W1XPR").B144);
-            Log(3, "2026-06-13 15:30:00 W1XPR 144 FN31 - -1");
+            Log(3, "2026-06-13 15:35:00 K2XPR 144  - -1", "2026-06-13 15:30:00 W1XPR 144 FN31 - -1");
             app.Call("_timer_Elapsed", null, null);
             Assert.Equal(Globals.NeedDate, Station("W1XPR").B144);
             Assert.Equal(16, app.Ui(() => app.Row("W1XPR").Cells[3].Value));
@@ -166,6 +169,22 @@ namespace PackRatFinder.Tests
                 Assert.Contains("<stop>", packet);
                 Assert.Contains("<rotor>Beam</rotor>", packet);
             }
+
+            // The map writes a decimal point whatever the culture of this machine.
+            string turn = Receive(12040, () => app.Ui(() =>
+            {
+                var culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    app.Call("gotMapAzi", "0#90.5");
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+            }));
+            Assert.Contains("<goazi>90", turn);
         }
     }
 }

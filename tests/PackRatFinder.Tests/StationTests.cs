@@ -29,13 +29,11 @@ namespace PackRatFinder.Tests
             Choose("Fixed / OnBreak");
             Assert.Equal("onbreak", app.Field<string>("roverStatus"));
             Assert.Equal("Fixed / OnBreak", Settings.Default.roverStatus);
-            // The one-second timer blinks the box between light blue and yellow.
-            var blink = app.Ui(() =>
-            {
-                Color before = app.Form.myCallBox.BackColor;
-                app.Call("_timer3_Elapsed", null, null);
-                return new[] { before, app.Form.myCallBox.BackColor };
-            });
+            // The one-second timer blinks the box between light blue and yellow; it ticks on a
+            // pool thread, and the colour changes on the UI thread.
+            Color before = app.Ui(() => app.Form.myCallBox.BackColor);
+            typeof(Form1).GetMethod("_timer3_Elapsed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(app.Form, new object[] { null, null });
+            var blink = new[] { before, app.Ui(() => app.Form.myCallBox.BackColor) };
             Assert.Equal(new[] { Color.LightBlue, Color.Yellow }, blink.OrderBy(c => c.Name));
 
             Choose("Fixed Station");

@@ -47,6 +47,23 @@ namespace PackRatFinder.Tests
             var row = app.Row("K2XPR");
             Assert.Equal(new[] { Color.Black, Color.Red }, app.Ui(() => new[] { row.Cells[6].Style.BackColor, row.Cells[7].Style.BackColor }));
             Assert.Equal(Color.Pink, app.Ui(() => app.Row("WA1XPR").Cells[1].Style.BackColor));
+
+            // Separator lines of marker characters alone hold no station.
+            string list = System.IO.File.ReadAllText(app.TargetFile);
+            try
+            {
+                System.IO.File.WriteAllText(app.TargetFile, "--------------------\n- - - - -\n" + list);
+                app.Ui(() =>
+                {
+                    Form1.PackRatList.Clear();
+                    app.Form.ReadPackRatsFile();
+                });
+                Assert.Equal(8, Form1.PackRatList.Count);
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(app.TargetFile, list);
+            }
         }
 
         [Fact]
