@@ -786,8 +786,7 @@ namespace PackRatFinder
                 openFileDialog1.InitialDirectory = Properties.Settings.Default.PackRatsFileLocation;
                 openFileDialog1.FileName = Properties.Settings.Default.PackRatsFileName;
                 openFileDialog1.RestoreDirectory = true;
-                openFileDialog1.ShowDialog();
-                if (!(openFileDialog1.FileName == "openFileDialog1"))
+                if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK && !(openFileDialog1.FileName == "openFileDialog1"))
                 {
                     Properties.Settings.Default.PackRatsFileLocation = System.IO.Path.GetDirectoryName(openFileDialog1.FileName);
                     Properties.Settings.Default.PackRatsFileName = openFileDialog1.SafeFileName;
@@ -841,8 +840,7 @@ namespace PackRatFinder
                 openFileDialog1.InitialDirectory = Properties.Settings.Default.N1MMFileLocation;
                 openFileDialog1.FileName = Properties.Settings.Default.N1MMFileName;
                 openFileDialog1.RestoreDirectory = true;
-                openFileDialog1.ShowDialog();
-                if (!(openFileDialog1.FileName == "openFileDialog1"))
+                if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK && !(openFileDialog1.FileName == "openFileDialog1"))
                 {
                     Properties.Settings.Default.N1MMFileLocation = System.IO.Path.GetDirectoryName(openFileDialog1.FileName);
                     Properties.Settings.Default.N1MMFileName = openFileDialog1.SafeFileName;

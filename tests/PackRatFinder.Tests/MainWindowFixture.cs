@@ -102,10 +102,10 @@ namespace PackRatFinder.Tests
         }
 
         /// <summary>
-        /// Runs code on the UI thread and answers each message box it shows, the way a user would;
-        /// returns the texts of the boxes.
+        /// Runs code on the UI thread and answers each message box (or other dialog form) it shows,
+        /// the way a user would; returns the texts of the boxes.
         /// </summary>
-        public List<string> Answering(DialogResult answer, Action action)
+        public List<string> Answering(DialogResult answer, Action action, string dialog = "MessageBoxForm")
         {
             var texts = new List<string>();
             bool done = false;
@@ -116,7 +116,7 @@ namespace PackRatFinder.Tests
                     List<Form> boxes;
                     try
                     {
-                        boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList();
+                        boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == dialog && f.Visible).ToList();
                     }
                     catch (InvalidOperationException)
                     {

@@ -55,5 +55,23 @@ namespace PackRatFinder.Tests
             Assert.Empty(File.ReadAllLines(app.Form.path3));
             Assert.Contains("N3XPR", Form1.PackRatList.Select(p => p.Call));
         }
+
+        [Fact]
+        public void CancellingAFileChoiceKeepsTheChosenFiles()
+        {
+            foreach (string button in new[] { "SelectFileBut", "button1" })
+            {
+                app.Answering(DialogResult.Cancel, () =>
+                {
+                    var setup = new SetupForm(app.Form);
+                    setup.Show();
+                    typeof(SetupForm).GetMethod(button + "_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(setup, new object[] { null, EventArgs.Empty });
+                    Form1.closeflag = true;     // closes without rebuilding the grid
+                    setup.Close();
+                    Form1.closeflag = false;
+                }, "DialogForm");
+                Assert.Equal(app.Folder, button == "button1" ? Settings.Default.N1MMFileLocation : Settings.Default.PackRatsFileLocation);
+            }
+        }
     }
 }
