@@ -43,7 +43,7 @@ namespace PackRatFinder
             Globals._arr_dgv_column_widths.RemoveAll(r => r != 0 || r == 0);
             // Stored bounds are matched to controls by position in the list. Capturing again must
             // start from an empty list, or the indexes in _resize go out of step.
-            Globals._arr_control_storage.RemoveAll(r => !r.IsEmpty);
+            Globals._arr_control_storage.Clear();
 
             // This enumeration order must stay identical to the one in _resize. Nested controls
             // come before their parents, and controls with an empty Name are left out of both.
@@ -54,11 +54,10 @@ namespace PackRatFinder
                    {
                         this.columnheaderbaseheight = (c as DataGridView).ColumnHeadersHeight;
                         this.rowbaseheight = (c as DataGridView).RowTemplate.Height;
-                        // The 18 below is a bit of a kluge because we don't know how many columns it might have
-                        for (int i = 0; i < 18; i++)
+                        // The 18 below is a bit of a kluge because we don't know how many columns it might have;
+                        // a grid with fewer columns has all of them stored.
+                        for (int i = 0; i < Math.Min(18, ((DataGridView)c).Columns.Count); i++)
                         {
-                            // Columns[i] needs the grid to have at least 18 columns. With fewer,
-                            // the indexer throws.
                             Globals._arr_dgv_column_widths.Add(((DataGridView)c).Columns[i].Width);
                         }
                         // At this point the form is usually still at its baseline size, so the
@@ -158,19 +157,20 @@ namespace PackRatFinder
                                 if (c.Name != "dataGridView1")
                                 {
                                     c.Font = new Font(c.Font.Name,
-                                        (float)(Convert.ToDouble(Globals._fontsize) * this.ffactor * Math.Min(Globals._form_ratio_width, Globals._form_ratio_height)));
+                                        (float)(Convert.ToDouble(Globals._fontsize) * this.ffactor * Math.Min(Globals._form_ratio_width, Globals._form_ratio_height)), c.Font.Style);
                                 }
                                 else
                                 {
                                     // The grid's font scales from its own configured size, using
                                     // the grid ratios that allow for the scroll bar.
                                     c.Font = new Font(c.Font.Name,
-                                        (float)(Convert.ToDouble(Properties.Settings.Default.dgvFontSize) * this.ffactor * Math.Min(Globals._dgv_ratio_width, Globals._dgv_ratio_height)));
+                                        (float)(Convert.ToDouble(Properties.Settings.Default.dgvFontSize) * this.ffactor * Math.Min(Globals._dgv_ratio_width, Globals._dgv_ratio_height)), c.Font.Style);
                                 }
                             }
                             else
                             {
-                                c.Font = new Font(c.Font.Name, (float)Convert.ToDouble(Globals._fontsize));
+                                // The grid goes back to its own configured size, the rest to the form's.
+                                c.Font = new Font(c.Font.Name, (float)Convert.ToDouble(c.Name != "dataGridView1" ? Globals._fontsize : Properties.Settings.Default.dgvFontSize), c.Font.Style);
                             }
                         }
                         else
@@ -181,11 +181,11 @@ namespace PackRatFinder
                                 if ((Globals._form_ratio_width < 1) || (Globals._form_ratio_height < 1))
                                 {
                                     c.Font = new Font(c.Font.Name,
-                                        (float)(Convert.ToDouble(Globals._fontsize) * this.ffactor * Math.Min(Globals._form_ratio_width, Globals._form_ratio_height)));
+                                        (float)(Convert.ToDouble(Globals._fontsize) * this.ffactor * Math.Min(Globals._form_ratio_width, Globals._form_ratio_height)), c.Font.Style);
                                 }
                                 else
                                 {
-                                    c.Font = new Font(c.Font.Name, (float)Convert.ToDouble(Globals._fontsize));
+                                    c.Font = new Font(c.Font.Name, (float)Convert.ToDouble(Globals._fontsize), c.Font.Style);
                                 }
                             }
                         }
@@ -242,7 +242,7 @@ namespace PackRatFinder
             (dgv as DataGridView).Width = Convert.ToInt32(Globals._formSize.Width * Globals._form_ratio_width);
             (dgv as DataGridView).ColumnHeadersHeight = Convert.ToInt32(this.columnheaderbaseheight * Globals._form_ratio_height);
 
-            for (int i = 0; i < 18; i++)
+            for (int i = 0; i < Globals._arr_dgv_column_widths.Count; i++)
             {
                 if (!Properties.Settings.Default.size_is_locked)
                 {

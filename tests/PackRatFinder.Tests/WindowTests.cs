@@ -38,6 +38,10 @@ namespace PackRatFinder.Tests
                 app.Ui(() => app.Form.Size = full);
             }
             Assert.InRange(app.Ui(() => app.Form.SetupBut.Width), 69, 71);
+            // Back at the designed size the grid has its own font size again, not the form's.
+            app.Ui(() => app.Form.ClientSize = Size.Ceiling(Globals._formSize));
+            Assert.Equal(12f, app.Ui(() => app.Form.dataGridView1.Font.Size));
+            app.Ui(() => app.Form.Size = full);
 
             // The saved size and place come back as the program starts.
             Settings.Default.WindowSize = new Size(900, 600);
