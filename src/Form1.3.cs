@@ -162,9 +162,9 @@ namespace PackRatFinder
                             }
                         }
 
-                        // Blank cells always end up white, whatever was set above. A null Value
-                        // throws here and ends the whole pass.
-                        if (x.Value.ToString() == "")
+                        // Blank cells always end up white, whatever was set above; a null Value
+                        // counts as blank.
+                        if (Convert.ToString(x.Value) == "")
                         {
                             x.Style.BackColor = Color.White;
                             x.Style.SelectionBackColor = Color.White;
@@ -371,9 +371,11 @@ namespace PackRatFinder
                     for (int i = 0; i < 18; i++)
                     {
 
-                        // All 18 columns get the share, including hidden ones, although only the
-                        // visible ones were counted.
-                        dataGridView1.Columns[i].Width = (int)Math.Ceiling(dataGridView1.Columns[i].Width + WidthChange);
+                        // Only the visible columns that were counted get the share.
+                        if (dataGridView1.Columns[i].Visible)
+                        {
+                            dataGridView1.Columns[i].Width = (int)Math.Ceiling(dataGridView1.Columns[i].Width + WidthChange);
+                        }
                     }
 
                 }

@@ -42,6 +42,7 @@ namespace PackRatFinder
             }
             if (qthNew.Length != 10)
             {
+                goodgrid = false;
                 MessageBox.Show(("Incorrect length of Grid string " + qthNew), "PackRatFinder");
                 return false;
             }
