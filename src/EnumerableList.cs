@@ -6,21 +6,21 @@ namespace PackRatFinder
     /// <summary>
     /// Wraps a copy of an array so it can be enumerated. It offers nothing beyond enumeration.
     /// </summary>
-    public class EmumerableList<PackRats> : IEnumerable<PackRats>
+    public class EnumerableList<T> : IEnumerable<T>
 
-      where PackRats : IComparable<PackRats> //  If this isn't here, then arithemetic comparison
-                                           // doesn't work.
+      where T : IComparable<T> //  If this isn't here, then arithemetic comparison
+                               // doesn't work.
     {
-        private List<PackRats> _elements;
+        private List<T> _elements;
 
-        public EmumerableList(PackRats[] array)
+        public EnumerableList(T[] array)
         {
             // List copies the array, so later changes to the array do not show here. A null array
             // throws.
-            this._elements = new List<PackRats>(array);
+            this._elements = new List<T>(array);
         }
 
-        IEnumerator<PackRats> IEnumerable<PackRats>.GetEnumerator()
+        IEnumerator<T> IEnumerable<T>.GetEnumerator()
         {
             return this._elements.GetEnumerator();
         }
