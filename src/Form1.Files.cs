@@ -27,7 +27,7 @@ namespace PackRatFinder
                     string wip = line.Trim();  //Trimmed Input Line from PackRatsFile
                                                //Determines if Input Line is Something to Pay Attention to Based On First Character, For Example "-" Means PackRat of Interest
                     bool skip;
-                    bool doublecall;
+                    bool excluded;
                     if (wip.StartsWith("-") || wip.StartsWith("*") || wip.StartsWith("#") || wip.StartsWith("&")) //Determines if Input Line is Something of Interest Based on First Character
                     {
                         if (wip.StartsWith("-"))
@@ -50,16 +50,16 @@ namespace PackRatFinder
                         wip = wip.Replace('\\', ' ');
                         wip = System.Text.RegularExpressions.Regex.Replace(wip, @"\p{C}+", string.Empty); //Removes Control Characters
                         if (wip.Trim().Length == 0) { continue; } //A Line of Only Marker Characters, Such as a Separator, Holds No Call
-                        char[] roestiebiebie = { '(' };
-                        string[] splitpackrat = wip.Split(roestiebiebie, 2, StringSplitOptions.RemoveEmptyEntries); //Splits Comments from Call and Grid
+                        char[] commentStart = { '(' };
+                        string[] splitpackrat = wip.Split(commentStart, 2, StringSplitOptions.RemoveEmptyEntries); //Splits Comments from Call and Grid
                         for (int i = 0; i < splitpackrat.Length; i++)
                         {
                             splitpackrat[i] = splitpackrat[i].Replace('(', ' ');
                             splitpackrat[i] = splitpackrat[i].Replace(')', ' ');
                         }
                         if (splitpackrat.Length > 1) { packie.comments = splitpackrat[splitpackrat.Length - 1].Trim(); } //Adds the Comments Which Is Always The Last Row
-                        string[] frankietubalube = splitpackrat[0].Split((char[])null, 16, StringSplitOptions.RemoveEmptyEntries); //Splits Remaining String Between Call and Grid Square Assuming Call-Grid With Optional Band Spots
-                        packie.Call = frankietubalube[0].Trim(); //First Row is Call and Is Added To Call Object
+                        string[] callGridBands = splitpackrat[0].Split((char[])null, 16, StringSplitOptions.RemoveEmptyEntries); //Splits Remaining String Between Call and Grid Square Assuming Call-Grid With Optional Band Spots
+                        packie.Call = callGridBands[0].Trim(); //First Row is Call and Is Added To Call Object
                         packie.Call = packie.Call.Replace(" ", string.Empty).Trim();
                         string callValue = "";
                         string startString = "";
@@ -87,13 +87,13 @@ namespace PackRatFinder
                         packie.callAndDateTime = callValue + stopString;
                         Console.WriteLine(packie.callAndDateTime);
 
-                        if (frankietubalube.Length > 1) //Second Row is Either Grid, Band, or Comment Which Is Determined Next
+                        if (callGridBands.Length > 1) //Second Row is Either Grid, Band, or Comment Which Is Determined Next
                         {
-                            if (frankietubalube[1].Length == 4 || frankietubalube[1].Length == 6 || frankietubalube[1].Length == 8 || (frankietubalube[1].Length == 10 && !frankietubalube[1].Contains('/')))
+                            if (callGridBands[1].Length == 4 || callGridBands[1].Length == 6 || callGridBands[1].Length == 8 || (callGridBands[1].Length == 10 && !callGridBands[1].Contains('/')))
                             {
-                                if (frankietubalube[1].Contains('1') || frankietubalube[1].Contains('2') || frankietubalube[1].Contains('3') || frankietubalube[1].Contains('4') || frankietubalube[1].Contains('5') || frankietubalube[1].Contains('6') || frankietubalube[1].Contains('7') || frankietubalube[1].Contains('8') || frankietubalube[1].Contains('9') || frankietubalube[1].Contains('0')) //If the Second Row Contains a Digit, it is a Grid Square
+                                if (callGridBands[1].Contains('1') || callGridBands[1].Contains('2') || callGridBands[1].Contains('3') || callGridBands[1].Contains('4') || callGridBands[1].Contains('5') || callGridBands[1].Contains('6') || callGridBands[1].Contains('7') || callGridBands[1].Contains('8') || callGridBands[1].Contains('9') || callGridBands[1].Contains('0')) //If the Second Row Contains a Digit, it is a Grid Square
                                 {
-                                    packie.grid = frankietubalube[1];
+                                    packie.grid = callGridBands[1];
                                     packie.grid = packie.grid.Replace(",", string.Empty).Trim();
                                     double[] dis = calcAzi(packie.grid);
                                     packie.azimuth = dis[1];
@@ -111,7 +111,7 @@ namespace PackRatFinder
                             }
 
                         }
-                        foreach (string entry in frankietubalube) //Next Determine What Bands They Are Checked Into
+                        foreach (string entry in callGridBands) //Next Determine What Bands They Are Checked Into
                         {
                             if (entry == "6")
                             {
@@ -257,10 +257,10 @@ namespace PackRatFinder
                         string[] call = packie.Call.Split('@');
                         packie.Call = call[0];
                     }
-                    doublecall = this.excludeList.Any(x => x.Equals(packie.Call));
-                    doublecall &= PackRatFinder.Properties.Settings.Default.doExclude;
-                    Console.WriteLine(packie.Call + " " + doublecall.ToString());
-                    if (packie.Call != null && (!skip) && (!doublecall) && (packie.Call != PackRatFinder.Properties.Settings.Default.modrovercall) && (packie.Call.Length >= 4) && (packie.grid.Length > 0))
+                    excluded = this.excludeList.Any(x => x.Equals(packie.Call));
+                    excluded &= PackRatFinder.Properties.Settings.Default.doExclude;
+                    Console.WriteLine(packie.Call + " " + excluded.ToString());
+                    if (packie.Call != null && (!skip) && (!excluded) && (packie.Call != PackRatFinder.Properties.Settings.Default.modrovercall) && (packie.Call.Length >= 4) && (packie.grid.Length > 0))
                     {
                         PackRatList.Add(packie);//Add This PackRat to the Object After It is Fully Populated
                     }
@@ -300,9 +300,9 @@ namespace PackRatFinder
                         }
 
 
-                        using (SQLiteCommand fmd = new SQLiteCommand(readcommand, connection))
+                        using (SQLiteCommand command = new SQLiteCommand(readcommand, connection))
                         {
-                            using (SQLiteDataReader r = fmd.ExecuteReader())
+                            using (SQLiteDataReader r = command.ExecuteReader())
                             {
                                 while (r.Read())
                                 {
@@ -321,8 +321,8 @@ namespace PackRatFinder
                                             if (row.Cells[28].Value == null) { row.Cells[28].Value = ""; }
                                             if (row.Cells[0].Value.ToString().Contains("@"))
                                             {
-                                                string[] split1 = row.Cells[0].Value.ToString().Split(new char[] { '@' }, StringSplitOptions.RemoveEmptyEntries);
-                                                SplitCall = split1[0].Trim();
+                                                string[] callParts = row.Cells[0].Value.ToString().Split(new char[] { '@' }, StringSplitOptions.RemoveEmptyEntries);
+                                                SplitCall = callParts[0].Trim();
                                                 if (row.Cells[28].Value.ToString() == "roveronsite" && row.Cells[0].Value.ToString().Contains(row.Cells[24].Value.ToString()))
                                                 {
                                                     row.Cells[0].Style.BackColor = Color.Red;
@@ -346,7 +346,6 @@ namespace PackRatFinder
 
                                             foreach (DataGridViewCell cell in row.Cells)
                                             {
-                                                DataGridViewCell thiscell = cell;
                                                 if ((Call == SplitCall) && Grid.Length >= 4 && (Grid.Substring(0, 4) == row.Cells[1].Value.ToString().Trim().Substring(0, 4)))
                                                 {
                                                     switch (Band)

@@ -18,7 +18,8 @@ namespace PackRatFinder
         {
             // A null argument throws here, before any check runs, because Length is read directly.
             Console.WriteLine("qthNew is {0} and length is {1}", qthNew, qthNew.Length);
-            // Upper-casing first lets testA and testC accept lowercase input such as "fn31pr".
+            // Upper-casing first lets isFieldLetter and isSubsquareLetter accept lowercase input such
+            // as "fn31pr".
             qthNew = qthNew.ToUpper();
 
             Console.WriteLine("at start of gridChecker qthNew is {0} and length is {1}", qthNew, qthNew.Length);
@@ -60,7 +61,7 @@ namespace PackRatFinder
             char char10 = Convert.ToChar(qthNew.Substring(9, 1));
             // test for validity of char1
 
-            if (!testA(char1))
+            if (!isFieldLetter(char1))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid first character of Grid string", "PackRatFinder");
@@ -68,7 +69,7 @@ namespace PackRatFinder
             }
             // test for validity of char2
 
-            if (!testA(char2))
+            if (!isFieldLetter(char2))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid second character of Grid string", "PackRatFinder");
@@ -77,7 +78,7 @@ namespace PackRatFinder
 
             // test for validity of char3
 
-            if (!testB(char3))
+            if (!isSquareDigit(char3))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid third character of Grid string", "PackRatFinder");
@@ -85,7 +86,7 @@ namespace PackRatFinder
             }
             // test for validity of char4
 
-            if (!testB(char4))
+            if (!isSquareDigit(char4))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid fourth character of Grid string", "PackRatFinder");
@@ -94,7 +95,7 @@ namespace PackRatFinder
 
             // test for validity of char5
 
-            if (!testC(char5))
+            if (!isSubsquareLetter(char5))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid fifth character of Grid string", "PackRatFinder");
@@ -103,7 +104,7 @@ namespace PackRatFinder
 
             // test for validity of char6
 
-            if (!testC(char6))
+            if (!isSubsquareLetter(char6))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid sixth character of Grid string", "PackRatFinder");
@@ -113,7 +114,7 @@ namespace PackRatFinder
 
             // test for validity of char7
 
-            if (!testB(char7))
+            if (!isSquareDigit(char7))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid seventh character of Grid string", "PackRatFinder");
@@ -122,7 +123,7 @@ namespace PackRatFinder
 
             // test for validity of char8
 
-            if (!testB(char8))
+            if (!isSquareDigit(char8))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid eighth character of Grid string", "PackRatFinder");
@@ -130,7 +131,7 @@ namespace PackRatFinder
             }
             // test for validity of char9
 
-            if (!testC(char9))
+            if (!isSubsquareLetter(char9))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid nineth character of Grid string", "PackRatFinder");
@@ -139,7 +140,7 @@ namespace PackRatFinder
 
             // test for validity of char10
 
-            if (!testC(char10))
+            if (!isSubsquareLetter(char10))
             {
                 goodgrid = false;
                 MessageBox.Show("Invalid tenth character of Grid string", "PackRatFinder");
@@ -155,7 +156,7 @@ namespace PackRatFinder
         /// <summary>
         /// Field and square letters: after upper-casing, only A to R pass the "&lt; 'S'" bound.
         /// </summary>
-        private bool testA(char test1)
+        private bool isFieldLetter(char test1)
         {
 
             if (Char.IsLetter(test1) && (test1 < 'S'))
@@ -167,7 +168,7 @@ namespace PackRatFinder
                 return false;
             }
         }
-        private bool testB(char test2)
+        private bool isSquareDigit(char test2)
         {
             int test3 = -10;
 
@@ -191,7 +192,7 @@ namespace PackRatFinder
         /// <summary>
         /// Subsquare letters: after upper-casing, only A to X pass the "&lt; 'Y'" bound.
         /// </summary>
-        private bool testC(char test3)
+        private bool isSubsquareLetter(char test3)
         {
 
             if (Char.IsLetter(test3) && (test3 < 'Y'))

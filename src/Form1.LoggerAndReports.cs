@@ -494,21 +494,21 @@ namespace PackRatFinder
             // The SQLite URI is built from the saved folder and file name joined with a backslash;
             // the same path is checked with File.Exists first so a missing file just skips the
             // tick.
-            string packrattables = "URI=file:" + Properties.Settings.Default.N1MMFileLocation + "\\" + Properties.Settings.Default.N1MMFileName;
+            string connectionPath = "URI=file:" + Properties.Settings.Default.N1MMFileLocation + "\\" + Properties.Settings.Default.N1MMFileName;
             long counter;
             bool counterflag = false;
             if (File.Exists(Properties.Settings.Default.N1MMFileLocation + "\\" + Properties.Settings.Default.N1MMFileName))
             {
                 try
                 {
-                    using (SQLiteConnection packratconnectionn1mm = new SQLiteConnection( packrattables ))       // set up the connection to the database
+                    using (SQLiteConnection connection = new SQLiteConnection( connectionPath ))       // set up the connection to the database
                     {
-                        packratconnectionn1mm.Open();           // open the connection
+                        connection.Open();           // open the connection
                         // Only rows with ContestNR = -1 are counted and read, so the count here
                         // and the row set below always refer to the same subset of the log.
-                        using (SQLiteCommand counterin = new SQLiteCommand( "SELECT count(ContestNR) FROM DXLOG where ContestNR = -1" , packratconnectionn1mm ))
+                        using (SQLiteCommand countCommand = new SQLiteCommand( "SELECT count(ContestNR) FROM DXLOG where ContestNR = -1" , connection ))
                         {
-                            counter = (Int64)counterin.ExecuteScalar();
+                            counter = (Int64)countCommand.ExecuteScalar();
                         }
 
                         // Only an increase in the row count triggers a rescan; if rows are
@@ -517,31 +517,31 @@ namespace PackRatFinder
                         // has finished, so a pass that fails is tried again on the next tick.
                         if (counter > oldCount)    // if we have a new entry in the database
                         {
-                            using (SQLiteCommand mycommand = new SQLiteCommand( "SELECT TS, Call, Band, GridSquare FROM DXLOG where ContestNR = -1" , packratconnectionn1mm ))
+                            using (SQLiteCommand mycommand = new SQLiteCommand( "SELECT TS, Call, Band, GridSquare FROM DXLOG where ContestNR = -1" , connection ))
                             {
-                                using (SQLiteDataReader DataBase = mycommand.ExecuteReader())
+                                using (SQLiteDataReader reader = mycommand.ExecuteReader())
                                 {
-                                    while (DataBase.Read())
+                                    while (reader.Read())
                                         {
-                                        DateTime time = DataBase.GetDateTime( 0 );
-                                        String theCall = DataBase.GetString( 1 ).Trim();
+                                        DateTime time = reader.GetDateTime( 0 );
+                                        String theCall = reader.GetString( 1 ).Trim();
                                         // Band is read as a float and truncated to int, so the
                                         // switch cases must use the whole-number band values
                                         // exactly as the log stores them (420 for the 432 band,
                                         // 1240 for the 1296 band, and so on).
-                                        var theBand = (int)DataBase.GetFloat( 2 );
-                                        var theGrid = DataBase.GetString( 3 ).Trim();
+                                        var theBand = (int)reader.GetFloat( 2 );
+                                        var theGrid = reader.GetString( 3 ).Trim();
                                         foreach (DataGridViewRow x in dataGridView1.Rows)
                                         {
-                                            string[] joker;
+                                            string[] callParts;
                                             // For a call of the form "CALL@..." only the part
                                             // before the first '@' is matched against the log;
                                             // RemoveEmptyEntries means a value that starts with
                                             // '@' yields the text after it instead.
                                             if (x.Cells[0].Value.ToString().Contains( "@" ))                    // if its a mobile station, only record the call, not the grid.
                                             {
-                                                joker = x.Cells[0].Value.ToString().Split( new char[] { '@' } , StringSplitOptions.RemoveEmptyEntries );
-                                                SplitCall = joker[0].Trim();
+                                                callParts = x.Cells[0].Value.ToString().Split( new char[] { '@' } , StringSplitOptions.RemoveEmptyEntries );
+                                                SplitCall = callParts[0].Trim();
                                             }
                                             else
                                             {

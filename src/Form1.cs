@@ -143,14 +143,14 @@ namespace PackRatFinder
 
                 System.IO.File.WriteAllText(myPackRatFileLocationOriginal1, Properties.Resources.PackRatsToLookForFromWebDatabase);
 
-                inputCall f21 = new inputCall(this);
-                f21.ShowDialog(this);
+                inputCall callDialog = new inputCall(this);
+                callDialog.ShowDialog(this);
             }
 
             if (Properties.Settings.Default.mygrid == string.Empty)
             {
-                inputGrid f22 = new inputGrid(this);
-                f22.ShowDialog(this);
+                inputGrid gridDialog = new inputGrid(this);
+                gridDialog.ShowDialog(this);
             }
 
             // The band dialog opens only when every band setting is zero, meaning no band has been
@@ -168,8 +168,8 @@ namespace PackRatFinder
                 Properties.Settings.Default.my24G == 0 &&
                 Properties.Settings.Default.mylight == 0) 
             {
-                inputBands f3 = new inputBands(this);
-                f3.ShowDialog(this);
+                inputBands bandsDialog = new inputBands(this);
+                bandsDialog.ShowDialog(this);
             }
 
             // countcolumns reads only settings, so it can run before InitializeComponent. It must
@@ -338,22 +338,22 @@ namespace PackRatFinder
             string rotorName = "";
 
             string[] messages = message.Split('#');
-            bool result2 = int.TryParse(messages[0], out msgCode);
+            bool gotCode = int.TryParse(messages[0], out msgCode);
             // The Length check keeps a message with no '#' from indexing past the array. TryParse
-            // writes into the mapAzi field even when it fails, but result3 is then false and the
+            // writes into the mapAzi field even when it fails, but gotAzimuth is then false and the
             // value is never used. The map page writes a decimal point whatever the culture here.
-            bool result3 = messages.Length > 1 && double.TryParse(messages[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out mapAzi);
+            bool gotAzimuth = messages.Length > 1 && double.TryParse(messages[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out mapAzi);
 
             // Code 9 is checked before the azimuth, so a message of just "9" with no azimuth part
             // still stops the rotor.
-            if (result2)    // Did we even get this?
+            if (gotCode)    // Did we even get this?
             {
                 if (msgCode == 9)
                 {
                     rotorStop();
                     return;
                 }
-                else if (result3 && mapAzi >= 0 && mapAzi <= 360)
+                else if (gotAzimuth && mapAzi >= 0 && mapAzi <= 360)
                 {
                     if (msgCode == 0)
                     {
@@ -429,8 +429,8 @@ namespace PackRatFinder
         {
             if (!Properties.Settings.Default.nonStandardPackRats)
             {
-                DialogResult result2 = MessageBox.Show("Do you want to download new PackRatsToLookFor file?", "PackRatFinder", MessageBoxButtons.YesNo);
-                if (result2 == DialogResult.Yes)
+                DialogResult dialogResult = MessageBox.Show("Do you want to download new PackRatsToLookFor file?", "PackRatFinder", MessageBoxButtons.YesNo);
+                if (dialogResult == DialogResult.Yes)
                 {
                     downloadPackRatsFile();
                 }

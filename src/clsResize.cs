@@ -138,9 +138,9 @@ namespace PackRatFinder
                         }
 
 
-                        Size movement = new Size(this.control_size_x, this.control_size_y);
+                        Size size = new Size(this.control_size_x, this.control_size_y);
                         Point point = new Point(this.control_pos_x, this.control_pos_y);
-                        c.Bounds = new Rectangle(point, movement);
+                        c.Bounds = new Rectangle(point, size);
                         if (c.GetType() ==typeof(DataGridView))
                         {
                             this._dgv_Column_Adjust((DataGridView)c, this.showRowHeader);

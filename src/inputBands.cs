@@ -22,7 +22,7 @@ namespace PackRatFinder {
             SO2RBox_CheckedChanged(this, EventArgs.Empty);
         }
 
-        private void OnKeyDownHandler(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) this.Close(); }   // closes on carriage return
+        private void OnKeyPressHandler(object sender, KeyPressEventArgs e) { if (e.KeyChar == 13) this.Close(); }   // closes on carriage return
 
         /// <summary>
         /// Persists the SO2R choice at once and shows or hides the whole radio-2 column with its

@@ -460,7 +460,7 @@ namespace PackRatFinder
             this.Name = "inputBands";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "PackRatFinder  Input Bands";
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyDownHandler);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnKeyPressHandler);
             this.ResumeLayout(false);
             this.PerformLayout();
 

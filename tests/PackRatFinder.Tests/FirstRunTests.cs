@@ -108,7 +108,7 @@ namespace PackRatFinder.Tests
                 ((CheckBox)boxes["checkBox50"]).Checked = true;
                 ((CheckBox)boxes["checkBox144_2"]).Checked = true;
                 string text = boxes["mypointsBox"].Text;
-                typeof(inputBands).GetMethod("OnKeyDownHandler", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bands, new object[] { null, new KeyPressEventArgs('\r') });
+                typeof(inputBands).GetMethod("OnKeyPressHandler", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bands, new object[] { null, new KeyPressEventArgs('\r') });
                 Assert.True(bands.IsDisposed);
                 return text;
             });
