@@ -133,8 +133,7 @@ namespace PackRatFinder
                     {
                         if (x.ValueType == typeof(DateTime))
                         {
-                            DateTime y = default(DateTime);
-                            y = (DateTime)x.Value;
+                            DateTime y = (DateTime)x.Value;
 
                             // Fore and back colours are set equal, so the date text is hidden and
                             // only the colour shows. Red means needed, black means no band and
@@ -202,8 +201,7 @@ namespace PackRatFinder
                     {
 
                         DataGridViewRow r = dataGridView1.Rows[x];
-                        System.DateTime y = default;
-                        y = (DateTime)r.Cells[cv].Value;
+                        DateTime y = (DateTime)r.Cells[cv].Value;
 
                         if (y == Globals.NeedDate)
                         {

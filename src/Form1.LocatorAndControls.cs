@@ -300,7 +300,6 @@ namespace PackRatFinder
             // cannot tell this apart from a distance of 0 km.
             double[] azi = new double[4];
             double[] qthLatLong = new double[2];
-            double[] distAzi = new double[4];
 
             qthLatLong[0] = 0.0;
             qthLatLong[1] = 0.0;
@@ -422,12 +421,10 @@ namespace PackRatFinder
 
             var measurement = geoCalc.CalculateGeodeticMeasurement(reference, position1, position2);
             // The library returns metres, so dividing by 1000 gives kilometres.
-            double dist = measurement.PointToPointDistance / 1000.0;
-            double elev = measurement.ElevationChange;
-            dist_azi[0] = dist;
+            dist_azi[0] = measurement.PointToPointDistance / 1000.0;
             dist_azi[1] = measurement.Azimuth.Degrees;
             dist_azi[2] = measurement.ReverseAzimuth.Degrees;
-            dist_azi[3] = elev;
+            dist_azi[3] = measurement.ElevationChange;
 
             return dist_azi;
 
@@ -495,7 +492,6 @@ namespace PackRatFinder
         /// <param name="e"></param>
         private void sizer(object sender, EventArgs e)
         {
-            var myLoc = Settings.Default.WindowLocation;       
             this.Location = Settings.Default.WindowLocation;
 
             // templock carries the lock state captured before a filter change. Here it restores
@@ -508,7 +504,6 @@ namespace PackRatFinder
                 LockBox.Checked = templock;
             }
 
-            var mySize = Settings.Default.WindowSize;
             this.Size = Settings.Default.WindowSize;
             // Opacity is a fraction from 0 to 1, and larger values are clamped, so this makes the
             // form fully opaque.

@@ -69,7 +69,6 @@ namespace PackRatFinder
 
                         Console.WriteLine("The XML String is " + textXML);
                         byte[] sendbuf = StrToByteArray(textXML);      // change it to a bytearray
-                        int sendlen = sendbuf.Length;                  // figure out how big it is (for debugging)
                         UdpClient SenderClient = new UdpClient();      // set up the UDP Client
                         SenderClient.ExclusiveAddressUse = false;
                         // ReuseAddress and non-exclusive use let this socket share local addresses
@@ -1191,10 +1190,9 @@ namespace PackRatFinder
                     Properties.Settings.Default.Save();
                     goodgrid = true;
                     oldgrid = myGrid.Text;
-                    double[] latlon = new double[2];
                     // The saved latitude and longitude are taken from the grid just accepted, and
                     // FormReset then rebuilds the grid around that new location.
-                    latlon = getLatLon( myGrid.Text );
+                    double[] latlon = getLatLon( myGrid.Text );
                     Properties.Settings.Default.mylat = latlon[0];
                     Properties.Settings.Default.mylon = latlon[1];
                     Properties.Settings.Default.Save();

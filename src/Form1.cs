@@ -198,8 +198,7 @@ namespace PackRatFinder
 
             excludeBox.Checked = Properties.Settings.Default.doExclude;
             Shown += Form1_Shown;
-            string version1 = Application.ProductVersion;
-            this.Text = string.Format("PackRatFinder v. {0}", version1);
+            this.Text = string.Format("PackRatFinder v. {0}", Application.ProductVersion);
 
             ResizeBegin += delegate { DrawingControl.SuspendDrawing(this); };
             ResizeEnd += delegate { DrawingControl.ResumeDrawing(this); };
@@ -521,7 +520,7 @@ namespace PackRatFinder
 
                     for (int i = 0; i < lineCount; i++)
                     {
-                        temp1 = (string)System.IO.File.ReadLines(N1MMInifile).Skip(i).Take(1).First();
+                        temp1 = System.IO.File.ReadLines(N1MMInifile).Skip(i).Take(1).First();
 
                         if (temp1.Contains("Contest NR="))
                         {

@@ -17,7 +17,7 @@ namespace PackRatFinder
             {
                 listBox1.DataSource = null;
                 listBox1.Items.Clear();
-                listBox1.DataSource = (frm.excludeList.Cast<string>()).ToArray();
+                listBox1.DataSource = frm.excludeList.ToArray();
             }
 
             // Supply object to the FormClosing event.
@@ -885,8 +885,8 @@ namespace PackRatFinder
                 frm.excludeList.Remove(addRemoveBox.Text.ToUpper());
                 listBox1.DataSource = null;
                 listBox1.Items.Clear();
-                listBox1.DataSource = (frm.excludeList.Cast<string>()).ToArray();
-                System.IO.File.WriteAllLines(frm.path3, frm.excludeList.Cast<string>());
+                listBox1.DataSource = frm.excludeList.ToArray();
+                System.IO.File.WriteAllLines(frm.path3, frm.excludeList);
 
                 if (frm.excludeList != null && frm.excludeList.Count > 0)
                 {
@@ -911,8 +911,8 @@ namespace PackRatFinder
                 
                 listBox1.DataSource = null;
                 listBox1.Items.Clear();
-                listBox1.DataSource = (frm.excludeList.Cast<string>()).ToArray();
-                System.IO.File.WriteAllLines(frm.path3, frm.excludeList.Cast<string>());
+                listBox1.DataSource = frm.excludeList.ToArray();
+                System.IO.File.WriteAllLines(frm.path3, frm.excludeList);
 
                 Console.WriteLine("Added {0} to excludeList", addRemoveBox.Text);
                 for (int i = 0; i < frm.excludeList.Count; i++)

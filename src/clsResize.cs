@@ -31,7 +31,7 @@ namespace PackRatFinder
         public clsResize(Form _form_)
         {
             this.form = _form_;
-            Globals._formSize = (SizeF)_form_.ClientSize;
+            Globals._formSize = _form_.ClientSize;
             Globals._fontsize = _form_.Font.Size;
         }
 
@@ -215,16 +215,16 @@ namespace PackRatFinder
 
             if (_showRowHeader)
             {
-                this.intRowHeader = (dgv as DataGridView).RowHeadersWidth;
+                this.intRowHeader = dgv.RowHeadersWidth;
             }
             else
             {
-                (dgv as DataGridView).RowHeadersVisible = false;
+                dgv.RowHeadersVisible = false;
             }
 
             if (!Properties.Settings.Default.size_is_locked && Globals._form_ratio_height < 1)
             {
-                foreach (DataGridViewRow r in (dgv as DataGridView).Rows)
+                foreach (DataGridViewRow r in dgv.Rows)
                 {
                     // Every row height comes from the captured template height, not from the
                     // current height, so shrinking again does not compound.
@@ -233,14 +233,14 @@ namespace PackRatFinder
             }
             else if (!Properties.Settings.Default.size_is_locked && Globals._form_ratio_height >= 1)
             {
-                foreach (DataGridViewRow r in (dgv as DataGridView).Rows)
+                foreach (DataGridViewRow r in dgv.Rows)
                 {
                     r.Height = Convert.ToInt32(this.rowbaseheight);
                 }
             }
 
-            (dgv as DataGridView).Width = Convert.ToInt32(Globals._formSize.Width * Globals._form_ratio_width);
-            (dgv as DataGridView).ColumnHeadersHeight = Convert.ToInt32(this.columnheaderbaseheight * Globals._form_ratio_height);
+            dgv.Width = Convert.ToInt32(Globals._formSize.Width * Globals._form_ratio_width);
+            dgv.ColumnHeadersHeight = Convert.ToInt32(this.columnheaderbaseheight * Globals._form_ratio_height);
 
             for (int i = 0; i < Globals._arr_dgv_column_widths.Count; i++)
             {
@@ -248,13 +248,13 @@ namespace PackRatFinder
                 {
                     if (Globals._form_ratio_width < 1)
                     {
-                        (dgv as DataGridView).Columns[i].Width = Convert.ToInt32(Globals._arr_dgv_column_widths[i] * Globals._dgv_ratio_width);
+                        dgv.Columns[i].Width = Convert.ToInt32(Globals._arr_dgv_column_widths[i] * Globals._dgv_ratio_width);
                         
-                        Console.WriteLine("In _dgv_column_adjust column {0} width is {1}", i, (dgv as DataGridView).Columns[i].Width);
+                        Console.WriteLine("In _dgv_column_adjust column {0} width is {1}", i, dgv.Columns[i].Width);
                     }
                     else
                     {
-                        (dgv as DataGridView).Columns[i].Width = Globals._arr_dgv_column_widths[i];
+                        dgv.Columns[i].Width = Globals._arr_dgv_column_widths[i];
                     }
                 }
             }
@@ -263,7 +263,7 @@ namespace PackRatFinder
             // is then set to the form's full height less four scroll bar heights.
             if (Globals._form_ratio_height >= 1)
             {
-                (dgv as DataGridView).Height = (Convert.ToInt32((Globals._formSize.Height * Globals._form_ratio_height) - 4 * SystemInformation.HorizontalScrollBarHeight));
+                dgv.Height = (Convert.ToInt32((Globals._formSize.Height * Globals._form_ratio_height) - 4 * SystemInformation.HorizontalScrollBarHeight));
             }
         }
 

@@ -29,10 +29,9 @@ namespace PackRatFinder
 				// An invalid grid shows no message, and the form simply stays open.
 				if (frm.GridChecker(gridBox.Text) == true)
 				{
-					// This array is replaced by the one getLatLon returns. Index 0 is read as
-					// latitude and index 1 as longitude.
-					double[] convertGrid = new double[2];
-					convertGrid = frm.getLatLon(gridBox.Text);
+					// Index 0 of the array getLatLon returns is read as latitude and index 1 as
+					// longitude.
+					double[] convertGrid = frm.getLatLon(gridBox.Text);
 					
 					Properties.Settings.Default.mygrid = gridBox.Text;
 					Properties.Settings.Default.mylat = convertGrid[0];
