@@ -458,39 +458,39 @@ namespace PackRatFinder
 
                     // Deserialize the list from the file and 
                     // assign the reference to the local variable.
-                    List<PackRats> projectList = (List<PackRats>)formatter.Deserialize(openFileStream);
-                    foreach (PackRats me in projectList)
+                    List<PackRats> savedList = (List<PackRats>)formatter.Deserialize(openFileStream);
+                    foreach (PackRats saved in savedList)
                     {
-                        foreach (PackRats you in PackRatList)
+                        foreach (PackRats current in PackRatList)
                         {
-                            if (you.Call.Trim() == me.Call.Trim() && (you.grid.Substring(0, 4).Trim() == me.grid.Substring(0, 4).Trim()))
+                            if (current.Call.Trim() == saved.Call.Trim() && (current.grid.Substring(0, 4).Trim() == saved.grid.Substring(0, 4).Trim()))
                             {
-                                you.freq1a = "";
-                                you.freq2a = "";
-                                you.B50 = me.B50;
-                                you.B144 = me.B144;
-                                you.B222 = me.B222;
-                                you.B432 = me.B432;
-                                you.B903 = me.B903;
-                                you.B1296 = me.B1296;
-                                you.B2G = me.B2G;
-                                you.B3G = me.B3G;
-                                you.B5G = me.B5G;
-                                you.B10G = me.B10G;
-                                you.B24G = me.B24G;
-                                you.light = me.light;
-                                you.roverGrid = me.roverGrid;
-                                you.pointsleft = this.CalculatePointsLeft(me.B50, me.B144, me.B222, me.B432, me.B903, me.B1296, me.B2G, me.B3G, me.B5G, me.B10G, me.B24G, me.light);
-                                you.age = "";
-                                you.radionr = "";
-                                you.onsite = "";
-                                you.ispackrat = me.ispackrat;
-                                you.roverGrid = me.roverGrid;
-                                you.roverStatus = me.roverStatus;
-                                you.onBreak = me.onBreak;
-                                you.azimuth = me.azimuth;
-                                you.distance = me.distance;
-                                you.reverseAzimuth = me.reverseAzimuth;
+                                current.freq1a = "";
+                                current.freq2a = "";
+                                current.B50 = saved.B50;
+                                current.B144 = saved.B144;
+                                current.B222 = saved.B222;
+                                current.B432 = saved.B432;
+                                current.B903 = saved.B903;
+                                current.B1296 = saved.B1296;
+                                current.B2G = saved.B2G;
+                                current.B3G = saved.B3G;
+                                current.B5G = saved.B5G;
+                                current.B10G = saved.B10G;
+                                current.B24G = saved.B24G;
+                                current.light = saved.light;
+                                current.roverGrid = saved.roverGrid;
+                                current.pointsleft = this.CalculatePointsLeft(saved.B50, saved.B144, saved.B222, saved.B432, saved.B903, saved.B1296, saved.B2G, saved.B3G, saved.B5G, saved.B10G, saved.B24G, saved.light);
+                                current.age = "";
+                                current.radionr = "";
+                                current.onsite = "";
+                                current.ispackrat = saved.ispackrat;
+                                current.roverGrid = saved.roverGrid;
+                                current.roverStatus = saved.roverStatus;
+                                current.onBreak = saved.onBreak;
+                                current.azimuth = saved.azimuth;
+                                current.distance = saved.distance;
+                                current.reverseAzimuth = saved.reverseAzimuth;
 
                             }
                         }

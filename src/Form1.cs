@@ -33,7 +33,7 @@ namespace PackRatFinder
         public string userFilePath;
         private bool onBreak1 = false;
         private double mapAzi;
-        public string path3;
+        public string excludeListPath;
 
         private int N1MMCounter = 0;
         private string manSpotWebResponse;
@@ -122,7 +122,7 @@ namespace PackRatFinder
             Properties.Settings.Default.size_is_locked = false;
 
             userFilePath = Path.Combine(localAppData, "PackRatFinder");
-            path3 = userFilePath + @"\ExcludeList.txt";
+            excludeListPath = userFilePath + @"\ExcludeList.txt";
 
             // An empty call sign is treated as a first run. The bundled target list is written
             // both as the working file and as the Original copy, so a later download can replace
@@ -180,7 +180,7 @@ namespace PackRatFinder
             // A missing or unreadable exclude file leaves excludeList empty and startup continues.
             try
             {
-                excludeList.AddRange(System.IO.File.ReadAllLines(path3));
+                excludeList.AddRange(System.IO.File.ReadAllLines(excludeListPath));
                 Console.WriteLine("There are {0} ExcludeList members", excludeList.Count);
                 Console.WriteLine("Exclude List Members are:");
 

@@ -805,16 +805,15 @@ namespace PackRatFinder
             {
                 N1MMFileBox.Visible = false;
                 string n1mmdbname = "";
-                String myethis = "";
-                myethis = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + "\\N1MM Logger+\\N1MM Logger.ini";
+                String N1MMInifile = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal).ToString() + "\\N1MM Logger+\\N1MM Logger.ini";
 
                 try
                 {
-                    int i = System.IO.File.ReadAllLines(myethis).Length;
+                    int i = System.IO.File.ReadAllLines(N1MMInifile).Length;
                     string logLine;
                     for (int l = 0; l < i; l++)
                     {
-                        logLine = (System.IO.File.ReadLines(myethis).Skip(l).Take(1).First());
+                        logLine = (System.IO.File.ReadLines(N1MMInifile).Skip(l).Take(1).First());
                         if (logLine.Contains("DXLog Name="))
                         {
                             logLine = logLine.Substring(logLine.IndexOf("=") + 1);
@@ -831,7 +830,7 @@ namespace PackRatFinder
                 }
                 catch
                 {
-                    System.Windows.Forms.MessageBox.Show("Unable to find N1MM Logger.ini file " + myethis, "PackRatFinder");
+                    System.Windows.Forms.MessageBox.Show("Unable to find N1MM Logger.ini file " + N1MMInifile, "PackRatFinder");
                 }
             }
             else
@@ -886,7 +885,7 @@ namespace PackRatFinder
                 listBox1.DataSource = null;
                 listBox1.Items.Clear();
                 listBox1.DataSource = frm.excludeList.ToArray();
-                System.IO.File.WriteAllLines(frm.path3, frm.excludeList);
+                System.IO.File.WriteAllLines(frm.excludeListPath, frm.excludeList);
 
                 if (frm.excludeList != null && frm.excludeList.Count > 0)
                 {
@@ -912,7 +911,7 @@ namespace PackRatFinder
                 listBox1.DataSource = null;
                 listBox1.Items.Clear();
                 listBox1.DataSource = frm.excludeList.ToArray();
-                System.IO.File.WriteAllLines(frm.path3, frm.excludeList);
+                System.IO.File.WriteAllLines(frm.excludeListPath, frm.excludeList);
 
                 Console.WriteLine("Added {0} to excludeList", addRemoveBox.Text);
                 for (int i = 0; i < frm.excludeList.Count; i++)

@@ -36,7 +36,7 @@ namespace PackRatFinder.Tests
                 Settings.Default.doExclude = true;
                 setup.Close();
             });
-            Assert.Equal(new[] { "N3XPR" }, File.ReadAllLines(app.Form.path3));
+            Assert.Equal(new[] { "N3XPR" }, File.ReadAllLines(app.Form.excludeListPath));
             Assert.Equal("Beam", Settings.Default.rotorName);
             Assert.Equal("Dish", Settings.Default.cntlrotorName);
             Assert.Equal(7, Settings.Default.ContestNumber);
@@ -52,7 +52,7 @@ namespace PackRatFinder.Tests
                 typeof(SetupForm).GetMethod("removeButton_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(setup, new object[] { null, EventArgs.Empty });
                 setup.Close();
             });
-            Assert.Empty(File.ReadAllLines(app.Form.path3));
+            Assert.Empty(File.ReadAllLines(app.Form.excludeListPath));
             Assert.Contains("N3XPR", Form1.PackRatList.Select(p => p.Call));
         }
 
