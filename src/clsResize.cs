@@ -185,7 +185,7 @@ namespace PackRatFinder
                                 }
                                 else
                                 {
-                                    c.Font = new Font(c.Font.Name, (float)Convert.ToDouble(Globals._fontsize), c.Font.Style);
+                                    c.Font = new Font(c.Font.Name, Globals._fontsize, c.Font.Style);
                                 }
                             }
                         }
