@@ -118,6 +118,7 @@ namespace PackRatFinder
         {
             //Remember if the size was locked
             templock = Properties.Settings.Default.size_is_locked;
+            bool lockedAtStart = templock;
             //Temporarily unlock the size
             Properties.Settings.Default.size_is_locked = false;
 
@@ -270,6 +271,9 @@ namespace PackRatFinder
             this.myGrid.KeyDown += myGrid_KeyDown;
 
             this.recentBox.Checked = Properties.Settings.Default.recentOnly;
+            // Checking the exclude or recent-only box above runs its handler, which takes templock
+            // from the still unchecked LockBox; sizer needs the lock that was saved at close.
+            templock = lockedAtStart;
 
             // Order matters here. The settings that locate the target file and the log database
             // are filled in first. Any download then replaces the file before ReadPackRatsFile

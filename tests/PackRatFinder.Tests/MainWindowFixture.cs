@@ -23,6 +23,7 @@ namespace PackRatFinder.Tests
         public Form1 Form;
         public StationLive.Server WebServer;
         public string WebList;
+        public bool LockedAtStart;
 
         public MainWindowFixture()
         {
@@ -34,6 +35,9 @@ namespace PackRatFinder.Tests
             TargetFile = Path.Combine(Folder, "targets.txt");
             File.WriteAllText(TargetFile, Resources.PackRatsToLookForFromWebDatabase);
             ResetSettings();
+            // The window starts as a user left it: size locked, Recent Only on.
+            Settings.Default.size_is_locked = true;
+            Settings.Default.recentOnly = true;
             WebList = Path.Combine(Folder, "weblist.txt");
             var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
             port.Start();
@@ -54,6 +58,14 @@ namespace PackRatFinder.Tests
             ui.IsBackground = true;
             ui.Start();
             Assert.True(shown.Wait(TimeSpan.FromSeconds(60)), "main window did not open");
+            // sizer puts the saved lock back a quarter second into the start; the tests run unlocked.
+            var lockBox = Field<CheckBox>("LockBox");
+            for (int i = 0; i < 50 && !LockedAtStart; i++)
+            {
+                Thread.Sleep(100);
+                LockedAtStart = Ui(() => lockBox.Checked);
+            }
+            Ui(() => lockBox.Checked = false);
         }
 
         public void ResetSettings()

@@ -54,6 +54,8 @@ namespace PackRatFinder.Tests
         [Fact]
         public void LockBoxSavesTheLockedSize()
         {
+            // The lock saved at close came back at start, though Recent Only was on then.
+            Assert.True(app.LockedAtStart);
             var lockBox = app.Field<CheckBox>("LockBox");
             app.Ui(() => lockBox.Checked = true);
             Assert.True(Settings.Default.size_is_locked);
