@@ -1117,9 +1117,10 @@ namespace PackRatFinder
                         }
                         else
                         {
-                            // On bad input only the text box is cleared; manfreq1 still holds the
-                            // raw unparsed text.
+                            // On bad input the text box and manfreq1 are both cleared, so the
+                            // unparsed text is not sent.
                             freq1Box.Text = "";
+                            manfreq1 = "";
                             MessageBox.Show( "Incorrect frequency1 format.  Enter freq in kHz and hit Enter" );
                         }
                     }
@@ -1159,6 +1160,7 @@ namespace PackRatFinder
                         else
                         {
                             freq2Box.Text = "";
+                            manfreq2 = "";
                             MessageBox.Show( "Incorrect frequency2 format.  Enter freq in kHz and hit Enter" );
                         }
                     }

@@ -106,6 +106,15 @@ namespace PackRatFinder.Tests
             var spot = app.WebServer.Record(call);
             Assert.Equal(new object[] { "1296100", "2" }, new[] { spot["FREQ1"], spot["FOCUSRADIONUM"] });
             Assert.Contains("W9MAN", app.Field<string>("manSpotWebResponse"));
+
+            // A refused entry is not sent.
+            app.Answering(DialogResult.OK, () =>
+            {
+                app.Field<TextBox>("freq2Box").Text = "abc";
+                app.Call("freq2Box_KeyDown", null, new KeyEventArgs(Keys.Return));
+            });
+            app.Call("SendManSpots");
+            Assert.Equal("", app.WebServer.Record(call)["FREQ2"]);
             app.Ui(() => app.Field<CheckBox>("sndManSpot").Checked = false);
         }
     }
